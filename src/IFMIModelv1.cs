@@ -71,16 +71,16 @@ namespace FMI.Interfaces
         Response<IEnumerable<double>> GetEventIndicators();
 
         /// <summary>
-        /// The single-value getters take one reference, despite the plural parameter name; the
-        /// array getters return values in the order of the references given.
+        /// The single-value getters take one reference; the array getters return values in the
+        /// order of the references given.
         /// </summary>
-        Response<double> GetReal(uint valueReferences);
+        Response<double> GetReal(uint valueReference);
 
-        Response<int> GetInteger(uint valueReferences);
+        Response<int> GetInteger(uint valueReference);
 
-        Response<bool> GetBoolean(uint valueReferences);
+        Response<bool> GetBoolean(uint valueReference);
 
-        Response<string> GetString(uint valueReferences);
+        Response<string> GetString(uint valueReference);
 
         Response<IEnumerable<double>> GetReals(uint[] valueReferences);
 

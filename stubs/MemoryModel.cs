@@ -64,13 +64,13 @@ namespace FMI.Stubs
 
         public Response<IEnumerable<double>> GetEventIndicators() => throw new NotSupportedException();
 
-        public Response<double> GetReal(uint valueReferences) => throw new NotSupportedException();
+        public Response<double> GetReal(uint valueReference) => throw new NotSupportedException();
 
-        public Response<int> GetInteger(uint valueReferences) => throw new NotSupportedException();
+        public Response<int> GetInteger(uint valueReference) => throw new NotSupportedException();
 
-        public Response<bool> GetBoolean(uint valueReferences) => throw new NotSupportedException();
+        public Response<bool> GetBoolean(uint valueReference) => throw new NotSupportedException();
 
-        public Response<string> GetString(uint valueReferences) => throw new NotSupportedException();
+        public Response<string> GetString(uint valueReference) => throw new NotSupportedException();
 
         public Response<IEnumerable<int>> GetIntegers(uint[] valueReferences) => throw new NotSupportedException();
 
