@@ -18,7 +18,7 @@ namespace FMI.Interfaces
         /// </summary>
         public void Dispose()
         {
-            if (model == null)
+            if (this.model == null)
             {
                 return;
             }
